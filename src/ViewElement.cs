@@ -1,0 +1,6 @@
+namespace PuntoExe.Patterns.PXWorkWith
+{
+	public class ViewElement
+	{
+	}
+}
