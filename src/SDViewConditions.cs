@@ -102,13 +102,9 @@ namespace Artech.TemplateEngine
 		private static PropertyTable CreatePropertiesTable()
 		{
 			PropertyTable pt = new PropertyTable();
-			PropertySpec ps = null;
-			ps = new PropertySpec("viewElement", typeof(PuntoExe.Patterns.PXWorkWith.ViewElement), "", "");
-			pt.Properties.Add(ps);
-			ps = new PropertySpec("viewNode", typeof(System.Xml.XmlNode), "", "");
-			pt.Properties.Add(ps);
-			ps = new PropertySpec("dktParameters", typeof(PuntoExe.Patterns.PXWorkWith.Helpers.DktViewParameters), "", "");
-			pt.Properties.Add(ps);
+			pt.Properties.Add(new PropertySpec("viewElement", typeof(PuntoExe.Patterns.PXWorkWith.ViewElement), "", ""));
+			pt.Properties.Add(new PropertySpec("viewNode", typeof(System.Xml.XmlNode), "", ""));
+			pt.Properties.Add(new PropertySpec("dktParameters", typeof(PuntoExe.Patterns.PXWorkWith.Helpers.DktViewParameters), "", ""));
 			return pt;
 		}
 		private static string myDirectoryName = @"P:\Patterns\PuntoExe\5.0\for XTilo\DktCompiler\PXWorkWith\";
